@@ -1,0 +1,22 @@
+namespace IPAlert
+{
+    using System;
+    using System.Windows.Forms;
+
+    /// <summary>
+    /// アプリケーションのエントリポイント
+    /// </summary>
+    static class Program
+    {
+        /// <summary>
+        /// アプリケーションのメイン エントリ ポイントです。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new MainForm());
+        }
+    }
+}
