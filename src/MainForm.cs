@@ -685,11 +685,18 @@ namespace IPAlert
         /// <param name="ips"></param>
         private void writeIpSaves(IpAddressSaves ips)
         {
-            XmlSerializer serializer = new XmlSerializer(typeof(IpAddressSaves));
-            // FileMode.Create truncates any existing saves.xml before writing.
-            FileStream stream = new FileStream(Path.Combine(Application.StartupPath, "saves.xml"), FileMode.Create);
-            serializer.Serialize(stream, ips);
-            stream.Close();
+            try
+            {
+                XmlSerializer serializer = new XmlSerializer(typeof(IpAddressSaves));
+                // FileMode.Create truncates any existing saves.xml before writing.
+                FileStream stream = new FileStream(Path.Combine(Application.StartupPath, "saves.xml"), FileMode.Create);
+                serializer.Serialize(stream, ips);
+                stream.Close();
+            }
+            catch (Exception ex)
+            {
+                this.LOG.Error("データファイルの書き込みに失敗しました。（" + ex.Message + "）");
+            }
         }
 
         /// <summary>

@@ -133,6 +133,26 @@ namespace IPAlert.Tests
         }
 
         [Fact]
+        public void CheckGoesOnWhenSavesCannotBeWritten()
+        {
+            this.start();
+            string saves = Path.Combine(Application.StartupPath, "saves.xml");
+            File.Delete(saves);
+            // a folder in its place makes the write fail
+            Directory.CreateDirectory(saves);
+            try
+            {
+                get<Button>(this.form, "nowGetButton").PerformClick();
+                waitFor(() => this.log().Contains("データファイルの書き込みに失敗しました。"));
+                waitFor(() => get<Button>(this.form, "nowGetButton").Enabled);
+            }
+            finally
+            {
+                Directory.Delete(saves);
+            }
+        }
+
+        [Fact]
         public void GetGlobalIpThrowsWhenNothingMatches()
         {
             this.page.Body = "no address here";
