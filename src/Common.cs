@@ -84,7 +84,7 @@ namespace IPAlert
         /// <summary>
         /// メール本文の置換（{IP}：現在のIPアドレス、{LASTIP}：前回のIPアドレス、{TIME}：取得日時）
         /// </summary>
-        public static string ReplateMailBody(string body, IpAddressSaves ips)
+        public static string ReplaceMailBody(string body, IpAddressSaves ips)
         {
             return body.Replace("{IP}", ips.IpAddr).Replace("{LASTIP}", ips.LastIpAddr).Replace("{TIME}", ips.ConfTime.ToString());
         }

@@ -206,7 +206,7 @@ namespace IPAlert
                 try
                 {
                     MailSettings ms = this._settings.mailSettings;
-                    string body = Common.ReplateMailBody(ms.Body, this._curIps);
+                    string body = Common.ReplaceMailBody(ms.Body, this._curIps);
                     Common.sendMail(ms, body, "");
                     this.LOG.Info("メールを送信しました。");
                 }
@@ -602,7 +602,7 @@ namespace IPAlert
                 // メール本文編集
                 try
                 {
-                    string body = Common.ReplateMailBody(this._settings.mailSettings.Body, ips);
+                    string body = Common.ReplaceMailBody(this._settings.mailSettings.Body, ips);
 
                     // メール送信
                     Common.sendMail(this._settings.mailSettings, body, "");

@@ -351,10 +351,10 @@ namespace IPAlert.Tests
         }
 
         [Fact]
-        public void ReplateMailBodyFillsThePlaceholders()
+        public void ReplaceMailBodyFillsThePlaceholders()
         {
             IpAddressSaves ips = new IpAddressSaves { IpAddr = "198.51.100.23", LastIpAddr = "203.0.113.7", ConfTime = new DateTime(2026, 8, 1, 9, 30, 0) };
-            Assert.Equal("198.51.100.23/203.0.113.7/" + ips.ConfTime, Common.ReplateMailBody("{IP}/{LASTIP}/{TIME}", ips));
+            Assert.Equal("198.51.100.23/203.0.113.7/" + ips.ConfTime, Common.ReplaceMailBody("{IP}/{LASTIP}/{TIME}", ips));
         }
     }
 }
