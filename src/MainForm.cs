@@ -296,8 +296,7 @@ namespace IPAlert
         /// </summary>
         private void SystemEvents_PowerModeChanged(object sender, PowerModeChangedEventArgs e)
         {
-            var mode = e.Mode;
-            if (mode == PowerModes.Resume)
+            if (e.Mode == PowerModes.Resume)
             {
                 this.LOG.Info("スリープ状態から復帰しました。");
                 // 復帰直後にタイマー処理が走らないよう待機する
