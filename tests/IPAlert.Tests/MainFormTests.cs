@@ -11,7 +11,7 @@ namespace IPAlert.Tests
     using Xunit;
 
     /// <summary>
-    /// Runs the jobs through MainForm as the program joins it: settings.xml and saves.xml beside the
+    /// Drives MainForm as the program puts it together: settings.xml and saves.xml beside the
     /// exe, the form shown, and its own buttons, menus and handlers.
     /// </summary>
     public class MainFormTests : IDisposable
@@ -332,8 +332,8 @@ namespace IPAlert.Tests
     }
 
     /// <summary>
-    /// The rules that the jobs rest on: the time windows of quiet hours and the wake time, and the
-    /// change mail's placeholders.
+    /// The rules that checks, mails and sleeps rest on: the time windows of quiet hours and the wake
+    /// time, and the change mail's placeholders.
     /// </summary>
     public class RuleTests
     {
