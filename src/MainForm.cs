@@ -686,11 +686,8 @@ namespace IPAlert
         {
             try
             {
-                XmlSerializer serializer = new XmlSerializer(typeof(IpAddressSaves));
                 // FileMode.Create truncates any existing saves.xml before writing.
-                FileStream stream = new FileStream(Path.Combine(Application.StartupPath, "saves.xml"), FileMode.Create);
-                serializer.Serialize(stream, ips);
-                stream.Close();
+                Common.SaveSettings<IpAddressSaves>("saves.xml", ips);
             }
             catch (Exception ex)
             {
